@@ -438,12 +438,71 @@ namespace DataCollection
                             MessageBox.Show(ResourceString.OpenPortFailed);
                             return;
                         }
+                        ptDevice.Format();
                     }
                 }
                 catch (DeviceSDK.DeviceException er)
                 {
                     MessageBox.Show(string.Format("{1}: {0:X4}", (ushort)er.ErrorCode, ResourceString.Error));
                 }
+            }
+        }
+
+        /// <summary>
+        /// Fills the Records tab with every record of every task, the Summary tab with a row per
+        /// task and device, and the status bar with the record count.
+        /// </summary>
+        private void flushRecords()
+        {
+            m_lstRecords.BeginUpdate();
+            lstSummary.BeginUpdate();
+            m_lstRecords.Items.Clear();
+            lstSummary.Items.Clear();
+            int nCount = 0;
+            foreach (KeyValuePair<string, Dictionary<string, PTDevice.Record>> task in _lstTask)
+            {
+                // The key reads "TASK=<task>,DEVICE=<device>", as toTaskKey builds it.
+                int nDevice = task.Key.LastIndexOf(",DEVICE=");
+                string strTask = task.Key.Substring(5, nDevice - 5);
+                string strDevice = task.Key.Substring(nDevice + 8);
+                foreach (PTDevice.Record record in task.Value.Values)
+                {
+                    nCount++;
+                    m_lstRecords.Items.Add(new ListViewItem(new string[] { nCount.ToString(), strTask, strDevice,
+                        string.Format("{0:yyyy-MM-dd HH:mm:ss}", record.RecordTime), ToTypeName(record.RecordType), record.GetId(), "", "" }));
+                }
+                lstSummary.Items.Add(new ListViewItem(new string[] { (lstSummary.Items.Count + 1).ToString(), strTask, strDevice, task.Value.Count.ToString() }));
+            }
+            m_lstRecords.EndUpdate();
+            lstSummary.EndUpdate();
+            toolStripStatusCount.Text = ResourceString.Count + ":" + nCount.ToString();
+        }
+
+        /// <summary>
+        /// Writes the Records tab to an .xls file: a header row of the column names, then a row per
+        /// record.
+        /// </summary>
+        private void CreateXLS(string fileName)
+        {
+            NPOI.HSSF.UserModel.HSSFWorkbook workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = workbook.CreateSheet("Records");
+            NPOI.SS.UserModel.IRow header = sheet.CreateRow(0);
+            for (int i = 0; i < m_lstRecords.Columns.Count; i++)
+            {
+                header.CreateCell(i).SetCellValue(m_lstRecords.Columns[i].Text);
+            }
+            for (int row = 0; row < m_lstRecords.Items.Count; row++)
+            {
+                NPOI.SS.UserModel.IRow line = sheet.CreateRow(row + 1);
+                ListViewItem item = m_lstRecords.Items[row];
+                for (int i = 0; i < item.SubItems.Count; i++)
+                {
+                    line.CreateCell(i).SetCellValue(item.SubItems[i].Text);
+                }
+            }
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            {
+                workbook.Write(fs);
             }
         }
 
