@@ -81,7 +81,8 @@ namespace Tests
             Assert.True(_card.WritePage(9, new byte[4], 0));
             Assert.True(_card.Protect(new byte[] { 0, 2, 0, 0 }, 0));
             Assert.False(_card.WritePage(9, new byte[4], 0));
-            Assert.False(_card.FuseData(false, false) && !_card.WritePage(10, new byte[4], 0));
+            Assert.True(_card.FuseData(false, false));
+            Assert.True(_card.WritePage(10, new byte[4], 0));
         }
 
         [Fact]
