@@ -26,7 +26,7 @@ namespace DeviceSDK
         /// The 64 ID bits, bit 0 first on air: national number (38 bits), country code (10 bits),
         /// data block flag (0), 14 reserved bits (0) and the animal flag (1).
         /// </summary>
-        public ulong Code
+        ulong Code
         {
             get { return m_national | ((ulong)m_country << 38) | (1UL << 63); }
         }

@@ -45,11 +45,16 @@ namespace DeviceSDK
         {
         }
 
-        Response Execute(DEVICE.COMMAND command, DEVICE.CTRL ctrl, params byte[] Params)
+        Response Send(DEVICE.COMMAND command, DEVICE.CTRL ctrl, params byte[] Params)
         {
             Command oCommand = new Command((byte)command, (byte)ctrl, Params.Length);
             Array.Copy(Params, oCommand.Params, Params.Length);
-            Response oResponse = ExecuteCmd(oCommand);
+            return ExecuteCmd(oCommand);
+        }
+
+        Response Execute(DEVICE.COMMAND command, DEVICE.CTRL ctrl, params byte[] Params)
+        {
+            Response oResponse = Send(command, ctrl, Params);
             if (oResponse.ErrorCode != 0)
             {
                 throw new DeviceException(oResponse.ErrorCode);
@@ -149,10 +154,7 @@ namespace DeviceSDK
         /// </summary>
         public bool SetTaskId(string taskId)
         {
-            byte[] Id = Encoding.ASCII.GetBytes(taskId ?? "");
-            Command oCommand = new Command((byte)DEVICE.COMMAND.Record, (byte)DEVICE.CTRL.SetTask, Id.Length);
-            Array.Copy(Id, oCommand.Params, Id.Length);
-            return ExecuteCmd(oCommand).ErrorCode == 0;
+            return Send(DEVICE.COMMAND.Record, DEVICE.CTRL.SetTask, Encoding.ASCII.GetBytes(taskId ?? "")).ErrorCode == 0;
         }
 
         public int GetWarningCount()
@@ -180,11 +182,10 @@ namespace DeviceSDK
         /// </summary>
         public int AddWarningTag(string id, byte typeId)
         {
-            byte[] Id = Encoding.ASCII.GetBytes(id);
-            Command oCommand = new Command((byte)DEVICE.COMMAND.Warning, (byte)DEVICE.CTRL.WarningAdd, Id.Length + 1);
-            oCommand.Params[0] = typeId;
-            Array.Copy(Id, 0, oCommand.Params, 1, Id.Length);
-            return ExecuteCmd(oCommand).ErrorCode;
+            byte[] Params = new byte[id.Length + 1];
+            Params[0] = typeId;
+            Encoding.ASCII.GetBytes(id, 0, id.Length, Params, 1);
+            return Send(DEVICE.COMMAND.Warning, DEVICE.CTRL.WarningAdd, Params).ErrorCode;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace DataCollection
             txtPort.Text = AppOptions.CommPort;
             txtPort.Enabled = !AppOptions.PortLocked;
             // Device types are numbered from 1 in the order of the list.
-            cmbDeviceType.SelectedIndex = Math.Min(Math.Max((int)AppOptions.DeviceType, 1), 3) - 1;
+            cmbDeviceType.SelectedIndex = (int)AppOptions.DeviceType - 1;
             cmbDeviceType.Enabled = !AppOptions.DeviceLocked;
             chkEnableClear.Checked = AppOptions.EnableClear;
         }
