@@ -302,7 +302,11 @@ namespace Tests
                 DataGridView grid = (DataGridView)User.Field(dialog, "DvWarning");
                 Func<string[]> ids = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
                 _user.FileName = good;
-                User.Click(dialog, "BtnImport");
+                // The workbook is open in a spreadsheet program, which denies others write access.
+                using (new FileStream(good, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                {
+                    User.Click(dialog, "BtnImport");
+                }
                 Assert.Equal(new[] { "999000000012345", "0123456789", "LOT-1" }, ids());
                 _user.FileName = bad;
                 User.Click(dialog, "BtnImport");

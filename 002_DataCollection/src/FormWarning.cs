@@ -133,7 +133,7 @@ namespace DataCollection
                     fdlg.Filter = "Excel|*.xls;*.xlsx";
                     if (fdlg.ShowDialog() == DialogResult.OK)
                     {
-                        using (var stream = new FileStream(fdlg.FileName, FileMode.Open))
+                        using (var stream = new FileStream(fdlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             NPOI.SS.UserModel.IWorkbook workbook = null;
 

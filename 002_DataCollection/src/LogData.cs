@@ -72,6 +72,7 @@ namespace DataCollection
             
             byte[] buffer = DeviceSDK.Miscellaneous.Assistant.HexToBytes(rawdata[1].Trim());
             PTDevice.Record rd = PTDevice.Record.BuildRecord(buffer);
+            _logcount++;
             if(rd is PTDevice.TaskRecord)
             {
                 string taskId = (rd as PTDevice.TaskRecord).GetId();
