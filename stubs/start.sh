@@ -11,7 +11,7 @@ shift 2
 socat pty,link=COM1,raw,echo=0 EXEC:"mono $repo/stubs/Reader/bin/Debug/net48/Reader.exe --model $model --scans $scans $*" &
 trap 'kill $! 2>/dev/null' EXIT
 while [ ! -e COM1 ]; do sleep 0.1; done
-exe=$repo/002_DataCollection/bin/Debug/net48/DataCollection.exe
+exe=$repo/DataCollection/bin/Debug/net48/DataCollection.exe
 LD_PRELOAD=$repo/stubs/native/libwinstub.so mono $exe
 # A language change restarts DataCollection (Application.Restart): keep the reader until the last one ends.
 while pgrep -f "$exe" >/dev/null; do sleep 1; done
