@@ -66,11 +66,11 @@ namespace DeviceSDK
 
         public bool Login(byte[] PassWord)
         {
-            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, (0x08));
+            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, 0x08);
             oCommand.Params[0] = INS_EM4205_LOGIN;
             oCommand.Params[1] = ICC_TYPE_EM4205;
 
-            oCommand.Params[2] = 0x00;
+            oCommand.Params[2] = INS_EM4205_LOGIN;
             oCommand.Params[3] = m_encoder;
             // The password must be at least 4 bytes. Only the first 4 are sent.
             Array.Copy(PassWord, 0, oCommand.Params, 4, 4);
@@ -90,12 +90,12 @@ namespace DeviceSDK
 
         public bool ReadPage(byte nPage, byte[] DataBuff, int nIndex)
         {
-            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, (0x08));
+            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, 0x08);
             oCommand.Params[0] = INS_EM4205_LOGIN;
             oCommand.Params[1] = ICC_TYPE_EM4205;
 
             // Params[2] selects the operation: 0 login, 1 read, 2 write, 3 protect.
-            oCommand.Params[2] = 0x01;
+            oCommand.Params[2] = INS_EM4205_READ;
             oCommand.Params[3] = m_encoder;
             oCommand.Params[4] = nPage;
 
@@ -124,11 +124,11 @@ namespace DeviceSDK
         public bool WritePage(byte nPage, byte[] DataBuff, int nIndex)
         {
             // Length 0x0C covers the 8 header bytes plus the 4 page bytes copied at offset 8.
-            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, (0x0C));
+            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, 0x0C);
             oCommand.Params[0] = INS_EM4205_LOGIN;
             oCommand.Params[1] = ICC_TYPE_EM4205;
 
-            oCommand.Params[2] = 0x02;
+            oCommand.Params[2] = INS_EM4205_WRITE;
             oCommand.Params[3] = m_encoder;
             oCommand.Params[4] = nPage;
             oCommand.Params[5] = 0x00;
@@ -151,11 +151,11 @@ namespace DeviceSDK
 
         public bool Protect(byte[] DataBuff, int nIndex)
         {
-            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, (0x08));
+            Command oCommand = new Command((byte)DEVICE.COMMAND.Card, (byte)DEVICE.CTRL.ICC_RF, 0x08);
             oCommand.Params[0] = INS_EM4205_LOGIN;
             oCommand.Params[1] = ICC_TYPE_EM4205;
 
-            oCommand.Params[2] = 0x03;
+            oCommand.Params[2] = INS_EM4205_PROTECT;
             oCommand.Params[3] = m_encoder;
             Array.Copy(DataBuff, nIndex, oCommand.Params, 4, 4);
 
@@ -358,80 +358,75 @@ namespace DeviceSDK
         {
             // The 8-byte pigeon code fills all of page 5 and the first 2 bytes of pages 6 and 7.
             byte[] FDXUID = Assistant.ToBytes(oId64.CreateFDX(), 0, 8);
-            byte[] bPageFour = new byte[4];
-            byte[] bPageFive = new byte[4];
-            byte[] bPageSix = new byte[4];
-            byte[] bPageData = new byte[8];//five + six(2);
+            byte[] bPage5 = new byte[4];
+            byte[] bPage6 = new byte[4];
+            byte[] bPage7 = new byte[4];
 
-            if (!ReadPage(5, bPageFour, 0)
-                || !ReadPage(6, bPageFive, 0)
-                || !ReadPage(7, bPageSix, 0))
+            if (!ReadPage(5, bPage5, 0)
+                || !ReadPage(6, bPage6, 0)
+                || !ReadPage(7, bPage7, 0))
             {
                 return false;
             }
 
-            Array.Copy(bPageFour, bPageData, 4);
-            Array.Copy(bPageFive, 0, bPageData, 4, 2);
-            Array.Copy(bPageSix, 0, bPageData, 6, 2);
-
-            if (!Assistant.IsEqual(bPageFour, 0, FDXUID, 0, 4))
+            if (!Assistant.IsEqual(bPage5, 0, FDXUID, 0, 4))
             {
                 if (!WritePage(5, FDXUID, 0))
                 {
                     return false;
                 }
 
-                if (!ReadPage(5, bPageFour, 0))
+                if (!ReadPage(5, bPage5, 0))
                 {
                     return false;
                 }
 
-                if (!Assistant.IsEqual(bPageFour, 0, FDXUID, 0, 4))
+                if (!Assistant.IsEqual(bPage5, 0, FDXUID, 0, 4))
                 {
                     m_iErrorCode = 0x0300;
                     return false;
                 }
             }
 
-            if (!Assistant.IsEqual(bPageFive, 0, FDXUID, 4, 2))
+            if (!Assistant.IsEqual(bPage6, 0, FDXUID, 4, 2))
             {
                 // Only the first 2 bytes are replaced. The last 2 bytes of page 6 are written back
                 // as they were read.
-                Array.Copy(FDXUID, 4, bPageFive, 0, 2);
+                Array.Copy(FDXUID, 4, bPage6, 0, 2);
 
-                if (!WritePage(6, bPageFive, 0))
+                if (!WritePage(6, bPage6, 0))
                 {
                     return false;
                 }
 
-                if (!ReadPage(6, bPageFive, 0))
+                if (!ReadPage(6, bPage6, 0))
                 {
                     return false;
                 }
 
-                if (!Assistant.IsEqual(bPageFive, 0, FDXUID, 4, 2))
+                if (!Assistant.IsEqual(bPage6, 0, FDXUID, 4, 2))
                 {
                     m_iErrorCode = 0x0300;
                     return false;
                 }
             }
 
-            if (!Assistant.IsEqual(bPageSix, 0, FDXUID, 6, 2))
+            if (!Assistant.IsEqual(bPage7, 0, FDXUID, 6, 2))
             {
                 // As with page 6, the last 2 bytes of page 7 are kept from the read.
-                Array.Copy(FDXUID, 6, bPageSix, 0, 2);
+                Array.Copy(FDXUID, 6, bPage7, 0, 2);
 
-                if (!WritePage(7, bPageSix, 0))
+                if (!WritePage(7, bPage7, 0))
                 {
                     return false;
                 }
 
-                if (!ReadPage(7, bPageSix, 0))
+                if (!ReadPage(7, bPage7, 0))
                 {
                     return false;
                 }
 
-                if (!Assistant.IsEqual(bPageSix, 0, FDXUID, 6, 2))
+                if (!Assistant.IsEqual(bPage7, 0, FDXUID, 6, 2))
                 {
                     m_iErrorCode = 0x0300;
                     return false;
@@ -444,23 +439,23 @@ namespace DeviceSDK
         public bool CheckPigeon(ID64 oId64)
         {
             byte[] FDXUID = Assistant.ToBytes(oId64.CreateFDX(), 0, 8);
-            byte[] bPageFour = new byte[4];
-            byte[] bPageFive = new byte[4];
-            byte[] bPageSix = new byte[4];
-            byte[] bPageData = new byte[8];//five + six(2);
+            byte[] bPage5 = new byte[4];
+            byte[] bPage6 = new byte[4];
+            byte[] bPage7 = new byte[4];
+            byte[] bPageData = new byte[8];
 
-            if (!ReadPage(5, bPageFour, 0)
-                || !ReadPage(6, bPageFive, 0)
-                || !ReadPage(7, bPageSix, 0))
+            if (!ReadPage(5, bPage5, 0)
+                || !ReadPage(6, bPage6, 0)
+                || !ReadPage(7, bPage7, 0))
             {
                 return false;
             }
 
             // The compare image is built from page 5 (4 bytes) plus the first 2 bytes of pages 6
             // and 7. The remaining bytes are ignored.
-            Array.Copy(bPageFour, bPageData, 4);
-            Array.Copy(bPageFive, 0, bPageData, 4, 2);
-            Array.Copy(bPageSix, 0, bPageData, 6, 2);
+            Array.Copy(bPage5, bPageData, 4);
+            Array.Copy(bPage6, 0, bPageData, 4, 2);
+            Array.Copy(bPage7, 0, bPageData, 6, 2);
 
             return Assistant.IsEqual(bPageData, 0, FDXUID, 0, 8);
         }
