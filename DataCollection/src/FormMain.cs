@@ -35,7 +35,7 @@ namespace DataCollection
             }
             // The menu ticks have to be set after InitializeComponent, because the designer checks
             // the default item unconditionally.
-            UpDataMainFormUILanguage();
+            UpdateMainFormUILanguage();
         }
 
         private void mnuBeep_Click(object sender, EventArgs e)
@@ -49,7 +49,7 @@ namespace DataCollection
                         MessageBox.Show(ResourceString.OpenPortFailed);
                         return;
                     }
-                    ptDevice.DoBeep((short)500, (short)3, (short)100, (short)100);
+                    ptDevice.DoBeep(500, 3, 100, 100);
                 }
             }
             catch (DeviceSDK.DeviceException er)
@@ -61,10 +61,10 @@ namespace DataCollection
 
 
         private Dictionary<string, Dictionary<string, PTDevice.Record>> _lstTask = new Dictionary<string, Dictionary<string, PTDevice.Record>>();
-        private string toTaskKey(string taskId, string devcieId)
+        private string toTaskKey(string taskId, string deviceId)
         {
             // Task "7" on device "12" gives "TASK=7,DEVICE=12".
-            return "TASK=" + taskId + ",DEVICE=" + devcieId;
+            return "TASK=" + taskId + ",DEVICE=" + deviceId;
         }
         public void saveLog(string strLog)
         {
@@ -75,9 +75,9 @@ namespace DataCollection
             // The file is opened in append mode and closed for every line, so lines written before
             // a failure stay on disk.
             FileStream fs = File.Open(strPath, FileMode.Append);
-            StreamWriter m_streamWriter = new StreamWriter(fs);
-            m_streamWriter.WriteLine(strLog);
-            m_streamWriter.Close();
+            StreamWriter writer = new StreamWriter(fs);
+            writer.WriteLine(strLog);
+            writer.Close();
             fs.Close();
         }
         private void mnuReadRecords_Click(object sender, EventArgs e)
@@ -118,7 +118,6 @@ namespace DataCollection
                     dlg.Maximum = nTotal;
                     dlg.TipInfo = ResourceString.ReadingRecords;
                     List<PTDevice.Record> lstCache = new List<PTDevice.Record>();
-                    PTDevice.Record lastrecord = null;
                     PTDevice.Record record;
                     // The loop runs one pass past the last stored record. In that pass a task
                     // record is built from the device's current task id, so records stored after
@@ -154,7 +153,7 @@ namespace DataCollection
                         // move records to the wrong task.
                         if (record is PTDevice.TaskRecord)
                         {
-                            string taskId = ((PTDevice.TaskRecord)record).GetId();
+                            string taskId = record.GetId();
                             // The key joins task and device, so the same task id read from two
                             // devices stays in two groups.
                             string taskKey = toTaskKey(taskId, strDeviceNo);
@@ -166,7 +165,7 @@ namespace DataCollection
                             else
                             {
                                 recordList = new Dictionary<string, PTDevice.Record>();
-                                _lstTask.Add(toTaskKey(taskId, strDeviceNo), recordList);
+                                _lstTask.Add(taskKey, recordList);
                             }
                             foreach (PTDevice.Record r in lstCache)
                             {
@@ -184,7 +183,6 @@ namespace DataCollection
                         {
                             lstCache.Add(record);
                         }
-                        lastrecord = record;
                     }
                     // Records still cached here had no task record after them, which only happens
                     // after a cancel; they are discarded.
@@ -514,7 +512,7 @@ namespace DataCollection
             flushRecords();
         }
         #region UI_Language 
-        private void UpDataMainFormUILanguage()
+        private void UpdateMainFormUILanguage()
         {
             checkMenu();
         }

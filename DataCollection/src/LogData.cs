@@ -60,10 +60,10 @@ namespace DataCollection
                 }
             }
         }
-        string toTaskKey(string taskId,string devcieId)
+        string toTaskKey(string taskId,string deviceId)
         {
             // For example, task "7" on device "A1B2C3D4" gives "TASK=7,DEVICE=A1B2C3D4".
-            return "TASK=" + taskId + ",DEVICE=" + devcieId;
+            return "TASK=" + taskId + ",DEVICE=" + deviceId;
         }
         void ParseV3Data(string line)
         {
@@ -75,7 +75,7 @@ namespace DataCollection
             _logcount++;
             if(rd is PTDevice.TaskRecord)
             {
-                string taskId = (rd as PTDevice.TaskRecord).GetId();
+                string taskId = rd.GetId();
                 string taskKey = toTaskKey(taskId, _currentDevice);
                 Dictionary<string, PTDevice.Record> lstPT;
                 if (_lstTask.ContainsKey(taskKey))
@@ -85,7 +85,7 @@ namespace DataCollection
                 else
                 {
                     lstPT = new Dictionary<string, PTDevice.Record>();
-                    _lstTask.Add(toTaskKey(taskId, _currentDevice), lstPT);
+                    _lstTask.Add(taskKey, lstPT);
                 }
                 // Records are deduplicated by their text form. The first copy kept wins, across
                 // all logs merged into this task.

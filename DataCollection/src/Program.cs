@@ -13,8 +13,7 @@ namespace DataCollection
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            FormMain winform= new FormMain();
-            Application.Run(winform);
+            Application.Run(new FormMain());
 
         }
     }
