@@ -6,7 +6,7 @@ namespace DataCollection
 {
     public partial class FormPT180 : Form
     {
-        private PTDevice nPos;
+        private PTDevice ptDevice;
         private Button btnExit;
         private GroupBox groupBox3;
         private TextBox labDeviceNo;
@@ -40,10 +40,10 @@ namespace DataCollection
         /// The device object is supplied by the caller and used on every button; this form does not
         /// open or close it.
         /// </summary>
-        public FormPT180(PTDevice nPos)
+        public FormPT180(PTDevice ptDevice)
         {
             InitializeComponent();
-            this.nPos = nPos;
+            this.ptDevice = ptDevice;
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace DataCollection
 
         private void btnCreateSession_Click(object sender, EventArgs e)
         {
-            nPos.SetTaskId(txtTask.Text);
-            nPos.DoBeep(800, 1, 300, 0);
+            ptDevice.SetTaskId(txtTask.Text);
+            ptDevice.DoBeep(800, 1, 300, 0);
         }
         /// <summary>
         /// Reads identity, task, record count and clock from the device into the read-only boxes;
@@ -68,12 +68,12 @@ namespace DataCollection
         /// </summary>
         private void flush()
         {
-            labDeviceNo.Text = nPos.GetDeviceNo();
-            labDeviceType.Text = nPos.GetDeviceType();
-            labDeviceVersion.Text = nPos.GetDeviceVersion();
+            labDeviceNo.Text = ptDevice.GetDeviceNo();
+            labDeviceType.Text = ptDevice.GetDeviceType();
+            labDeviceVersion.Text = ptDevice.GetDeviceVersion();
 
             //task id
-            if (AppOptions.DeviceType == 1)
+            if (AppOptions.DeviceType == DeviceType.PT180)
             {
                 btnCreateSession.Enabled = false;
                 btnClearSession.Enabled = false;
@@ -82,28 +82,28 @@ namespace DataCollection
             }
             else
             {                
-                txtTask.Text = labSession.Text = nPos.GetTaskId();
+                txtTask.Text = labSession.Text = ptDevice.GetTaskId();
                 btnCreateSession.Enabled = true;
                 btnClearSession.Enabled = true;
 
                 txtTask.Enabled = true;
             }
             //record count
-            labRecordCount.Text = nPos.GetRecordCount().ToString();
+            labRecordCount.Text = ptDevice.GetRecordCount().ToString();
             //time
-            labTime.Text = nPos.GetTime().ToString();
+            labTime.Text = ptDevice.GetTime().ToString();
         }
 
         private void btnFlushAll_Click(object sender, EventArgs e)
         {
             flush();
-            nPos.DoBeep(800, 1, 300, 0);
+            ptDevice.DoBeep(800, 1, 300, 0);
         }
 
         private void btnVerifyTime_Click(object sender, EventArgs e)
         {
-            nPos.SetTime(DateTime.Now);
-            nPos.DoBeep(800, 1, 300, 0);
+            ptDevice.SetTime(DateTime.Now);
+            ptDevice.DoBeep(800, 1, 300, 0);
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -112,21 +112,21 @@ namespace DataCollection
             {
                 // With clear-all checked the typed count is ignored and this large count is sent
                 // to clear everything.
-                nPos.ClearRecords(0x0FFFFFFF);
+                ptDevice.ClearRecords(PTDevice.ClearFlag.All);
             }
             else
             {
-                int a;
+                int count;
                 // Rejects non-numbers, zero and negatives before anything is sent to the device.
-                if (!Int32.TryParse(txtDeleteCount.Text, out a) || a <= 0)
+                if (!Int32.TryParse(txtDeleteCount.Text, out count) || count <= 0)
                 {
                     MessageBox.Show(ResourceString.validnumber);
 
                     return;
                 }
-                nPos.ClearRecords(Int32.Parse(txtDeleteCount.Text));
+                ptDevice.ClearRecords(count);
             }
-            nPos.DoBeep(800, 1, 300, 0);
+            ptDevice.DoBeep(800, 1, 300, 0);
         }
 
         private void chkClearAll_CheckedChanged(object sender, EventArgs e)
@@ -147,9 +147,9 @@ namespace DataCollection
         private void btnClearSession_Click(object sender, EventArgs e)
         {
             // A null task id is sent to clear the task on the device.
-            nPos.SetTaskId(null);
+            ptDevice.SetTaskId(null);
             txtTask.Text = "";
-            nPos.DoBeep(800, 1, 300, 0);
+            ptDevice.DoBeep(800, 1, 300, 0);
         }
 
     }

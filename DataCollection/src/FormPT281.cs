@@ -7,8 +7,8 @@ namespace DataCollection
     /// </summary>
     public class FormPT281 : FormPT180
     {
-        public FormPT281(PTDevice nPos)
-            : base(nPos)
+        public FormPT281(PTDevice ptDevice)
+            : base(ptDevice)
         {
         }
     }

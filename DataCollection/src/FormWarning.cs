@@ -42,7 +42,7 @@ namespace DataCollection
                         MessageBox.Show(ResourceString.OpenPortFailed);
                         return;
                     }
-                    string evtNo = dev.GetDeviceNo();
+                    dev.GetDeviceNo();
                     int tagNum = dev.GetWarningCount();
                     if (tagNum <= 0)
                     {
@@ -69,7 +69,7 @@ namespace DataCollection
                     // and only when the option allows it.
                     if (!form.IsCancel && AppOptions.EnableClear)
                     {
-                        dev.ClearRecords(0xFFFFFFF);
+                        dev.ClearRecords(PTDevice.ClearFlag.All);
                     }
                 }
             }
@@ -254,7 +254,7 @@ namespace DataCollection
                         // Row.Tag holds the WarningTag set by ShowGui, so the grid text is not
                         // read back.
                         WarningTag wt = DvWarning.Rows[i].Tag as WarningTag;
-                        int rst = dev.AddWarningTag(wt.Id, wt.TypeId);
+                        dev.AddWarningTag(wt.Id, wt.TypeId);
                     }
                     MessageBox.Show(ResourceString.WriteSuccessful);
                 }
