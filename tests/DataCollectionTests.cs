@@ -139,9 +139,9 @@ namespace Tests
             File.AppendAllText(log, "TYPE=BARCODE,RAWDATA=0G1A,TIME=x,ID=y\nDEVICE=1\n");
             _user.FileName = Path.GetFullPath(log);
 
-            User.Call(_form, "inportLogToolStripMenuItem_Click");
+            User.Call(_form, "importLogToolStripMenuItem_Click");
             Assert.Equal(5, Records.Items.Count);
-            User.Call(_form, "inportLogToolStripMenuItem_Click");
+            User.Call(_form, "importLogToolStripMenuItem_Click");
             Assert.Equal(5, Records.Items.Count);
             Assert.Equal("Count:5", Status("toolStripStatusCount"));
         }

@@ -56,7 +56,7 @@ namespace DataCollection
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.inportLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.optionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
@@ -311,7 +311,7 @@ namespace DataCollection
             resources.ApplyResources(this.fileToolStripMenuItem, "fileToolStripMenuItem");
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.saveToolStripMenuItem,
-            this.inportLogToolStripMenuItem,
+            this.importLogToolStripMenuItem,
             this.toolStripSeparator2,
             this.optionToolStripMenuItem,
             this.toolStripMenuItem3,
@@ -324,11 +324,11 @@ namespace DataCollection
             this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
             this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
             // 
-            // inportLogToolStripMenuItem
+            // importLogToolStripMenuItem
             // 
-            resources.ApplyResources(this.inportLogToolStripMenuItem, "inportLogToolStripMenuItem");
-            this.inportLogToolStripMenuItem.Name = "inportLogToolStripMenuItem";
-            this.inportLogToolStripMenuItem.Click += new System.EventHandler(this.inportLogToolStripMenuItem_Click);
+            resources.ApplyResources(this.importLogToolStripMenuItem, "importLogToolStripMenuItem");
+            this.importLogToolStripMenuItem.Name = "importLogToolStripMenuItem";
+            this.importLogToolStripMenuItem.Click += new System.EventHandler(this.importLogToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -658,7 +658,7 @@ namespace DataCollection
         private System.Windows.Forms.ColumnHeader columnIndex;
         private System.Windows.Forms.ToolStripButton btnDevice;
         private System.Windows.Forms.ToolStripMenuItem mnuCommands;
-        private System.Windows.Forms.ToolStripMenuItem inportLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importLogToolStripMenuItem;
         private System.Windows.Forms.ColumnHeader colUID;
         private System.Windows.Forms.ToolStripMenuItem mnuTasks;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;

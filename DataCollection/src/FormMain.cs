@@ -355,7 +355,7 @@ namespace DataCollection
             return recordType.ToString();
         }
 
-        private void inportLogToolStripMenuItem_Click(object sender, EventArgs e)
+        private void importLogToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog();
             dlg.Filter = "Log File|*.log|All Files|*.*";
